@@ -59,8 +59,8 @@ namespace dorsaNo
         {
             if (Page.IsValid)
             {
-                Session["User"] = Name.Text;
-                Response.Redirect("willkommen.aspx");
+                Session["Benutzer"] = Name.Text;
+                Response.Redirect("~/ix2/04_DataGrid_01/hauptmenu.aspx");
             }
             else
             {

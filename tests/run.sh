@@ -1,0 +1,61 @@
+#!/usr/bin/env bash
+# Startet die Seite mit start.sh und prüft ihre Aufgaben mit curl wie ein Browser.
+cd "$(dirname "$0")/.." || exit 1
+base=http://127.0.0.1:8080
+login=/WAP-Akademie_Cookies/webform2.aspx
+tmp=$(mktemp -d)
+jar=$tmp/jar page=$tmp/page url=
+pass=0 fail=0
+
+setsid ./start.sh > "$tmp/start.log" 2>&1 &
+site=$!
+trap 'kill -- -$site 2>/dev/null; rm -rf "$tmp"' EXIT
+for i in $(seq 180); do
+  curl -sf -o /dev/null --max-time 60 "$base$login" && break
+  sleep 1
+done
+
+field() { grep -o "id=\"$1\" value=\"[^\"]*\"" "$page" | cut -d'"' -f4; }
+get() { url=$1; curl -s -b "$jar" -c "$jar" "$base$url" > "$page"; }
+# Sendet das Formular der aktuellen Seite zurück, mit den Feldern in "$@".
+post() {
+  local ziel=${ziel:-$url}
+  curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" \
+    --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" \
+    --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" "$@" "$base$ziel" > "$tmp/url"
+  url=$(sed "s|^$base||" "$tmp/url")
+}
+has() { grep -q -- "$1" "$page"; }
+count() { grep -o -- "$1" "$page" | wc -l; }
+check() {
+  local name=$1; shift
+  if "$@"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAILED: $name"; fi
+}
+
+# Aufgabe 1: Anmelden
+get $login
+check "Erster Besuch: Gruß mit der aktuellen Zeit" has 'Aktuelle Zeit: <span id="AktuelleZeit">[0-9/]* [0-9:]*<'
+
+post -d Name=demo -d Kennwort= -d Anmelden=Anmelden
+check "Leeres Kennwort: Zusammenfassung nennt das Kennwort, nicht den Namen" \
+  eval 'has "Bitte geben Sie Ihr Kennwort ein." && ! has "Bitte geben Sie Ihren Namen ein."'
+check "Leeres Kennwort: nur dessen Beschriftung rot" \
+  eval 'has "id=\"L_Kennwort\" style=\"color:Red;\"" && has "id=\"L_Name\" style=\"color:Black;\""'
+check "Rücksendung: Gruß verborgen" eval '! has "id=\"P_Gruss\""'
+
+post -d Name=demo -d Kennwort=falsch -d Anmelden=Anmelden
+check "Falsches Kennwort: Zusammenfassung sagt es, Beschriftungen schwarz" \
+  eval 'has "Name oder Kennwort ist falsch." && [ $(count "color:Black;") = 2 ] && [ "$url" = $login ]'
+
+post -d Name=demo -d Kennwort=PASSWORD_PLACEHOLDER -d Anmelden=Anmelden
+check "Anmelden per Schaltfläche führt ins Hauptmenü mit Namen" \
+  eval '[ "$url" = /ix2/04_DataGrid_01/hauptmenu.aspx ] && has "id=\"Benutzer\">demo<"'
+
+rm -f "$jar"
+get $login
+post -d Name=demo -d Kennwort=PASSWORD_PLACEHOLDER -d __EVENTTARGET=Anmelden2 -d __EVENTARGUMENT=
+check "Anmelden per Link führt ins Hauptmenü mit Namen" \
+  eval '[ "$url" = /ix2/04_DataGrid_01/hauptmenu.aspx ] && has "id=\"Benutzer\">demo<"'
+
+echo "$pass passed, $fail failed"
+[ "$fail" = 0 ] || { cat "$tmp/start.log"; false; }
