@@ -57,5 +57,18 @@ post -d Name=demo -d Kennwort=PASSWORD_PLACEHOLDER -d __EVENTTARGET=Anmelden2 -d
 check "Anmelden per Link führt ins Hauptmenü mit Namen" \
   eval '[ "$url" = /ix2/04_DataGrid_01/hauptmenu.aspx ] && has "id=\"Benutzer\">demo<"'
 
+# Aufgabe 2 und 3: vom Hauptmenü zur Bücherliste
+ziel=/ix2/04_DataGrid_01/$(grep -o '&quot;[^&]*\.aspx&quot;' "$page" | sed 's/&quot;//g') \
+  post --data-urlencode "__PREVIOUSPAGE=$(field __PREVIOUSPAGE)" --data-urlencode Button1=Bücherliste
+check "Button1 des Hauptmenüs öffnet die Bücherliste" [ "$url" = /ix2/Controls/BuecherListe.aspx ]
+check "Bücherliste: drei Bücher von Beispielmann in allen vier Tabellen" \
+  eval '[ $(count "<td>ASP.NET mit C#</td>") = 4 ] && [ $(count "<td>Datenbanken mit ADO.NET</td>") = 4 ] && [ $(count "<td>Web Forms Praxis</td>") = 4 ]'
+check "Bücherliste: keine anderen Bücher" eval '! has "XML und XSLT" && ! has "C# Grundkurs"'
+
+# Aufgabe 4: ein Buch auswählen
+post -d '__EVENTTARGET=Buchtabelle1$ctl02$ctl00' -d __EVENTARGUMENT=
+check "Auswahl markiert genau die gewählte Zeile" \
+  eval 'grep -A1 "background-color:Yellow" "$page" | grep -q "Datenbanken mit ADO.NET" && [ $(count "background-color:Yellow") = 1 ]'
+
 echo "$pass passed, $fail failed"
 [ "$fail" = 0 ] || { cat "$tmp/start.log"; false; }
