@@ -20,10 +20,10 @@ get() { url=$1; curl -s -b "$jar" -c "$jar" "$base$url" > "$page"; }
 # Sendet das Formular der aktuellen Seite zurück, mit den Feldern in "$@".
 post() {
   local ziel=${ziel:-$url}
-  curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" \
+  url=$(curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" \
     --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" \
-    --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" "$@" "$base$ziel" > "$tmp/url"
-  url=$(sed "s|^$base||" "$tmp/url")
+    --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" "$@" "$base$ziel")
+  url=${url#$base}
 }
 has() { grep -q -- "$1" "$page"; }
 count() { grep -o -- "$1" "$page" | wc -l; }
