@@ -52,6 +52,9 @@ check "Anmelden per Schaltfläche führt ins Hauptmenü mit Namen" \
   eval '[ "$url" = /ix2/04_DataGrid_01/hauptmenu.aspx ] && has "id=\"Benutzer\">demo<"'
 
 rm -f "$jar"
+url=$(curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" "$base/ix2/04_DataGrid_01/hauptmenu.aspx")
+check "Hauptmenü ohne Anmeldung führt zur Anmeldeseite" [ "${url#$base}" = $login ]
+
 get $login
 post -d Name=demo -d Kennwort=PASSWORD_PLACEHOLDER -d __EVENTTARGET=Anmelden2 -d __EVENTARGUMENT=
 check "Anmelden per Link führt ins Hauptmenü mit Namen" \

@@ -17,6 +17,8 @@ namespace Akademie
 
         private void Page_Load(object sender, System.EventArgs e)
         {
+            if (Session["Benutzer"] == null)
+                Response.Redirect("~/WAP-Akademie_Cookies/webform2.aspx");
             Benutzer.Text = Session["Benutzer"].ToString() ;
         }
 
