@@ -16,7 +16,10 @@ for i in $(seq 180); do
 done
 
 field() { grep -o "id=\"$1\" value=\"[^\"]*\"" "$page" | cut -d'"' -f4; }
-get() { url=$1; curl -s -b "$jar" -c "$jar" "$base$url" > "$page"; }
+get() {
+  url=$(curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" "$base$1")
+  url=${url#$base}
+}
 # Sendet das Formular der aktuellen Seite zurück, mit den Feldern in "$@".
 post() {
   local ziel=${ziel:-$url}
@@ -52,8 +55,8 @@ check "Anmelden per Schaltfläche führt ins Hauptmenü mit Namen" \
   eval '[ "$url" = /ix2/04_DataGrid_01/hauptmenu.aspx ] && has "id=\"Benutzer\">demo<"'
 
 rm -f "$jar"
-url=$(curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" "$base/ix2/04_DataGrid_01/hauptmenu.aspx")
-check "Hauptmenü ohne Anmeldung führt zur Anmeldeseite" [ "${url#$base}" = $login ]
+get /ix2/04_DataGrid_01/hauptmenu.aspx
+check "Hauptmenü ohne Anmeldung führt zur Anmeldeseite" [ "$url" = $login ]
 
 get $login
 post -d Name=demo -d Kennwort=PASSWORD_PLACEHOLDER -d __EVENTTARGET=Anmelden2 -d __EVENTARGUMENT=
