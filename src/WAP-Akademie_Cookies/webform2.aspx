@@ -1,4 +1,4 @@
-<%@ Page language="c#" Codebehind="webform2.aspx.cs" AutoEventWireup="false" Inherits="dorsaNo.ErstesWebform" %>
+<%@ Page language="c#" Codebehind="webform2.aspx.cs" AutoEventWireup="false" Inherits="WAP_Akademie_Cookies.ErstesWebform" %>
 <html>
 <head><title>Anmeldung</title></head>
 <body>

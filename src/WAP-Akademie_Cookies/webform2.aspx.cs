@@ -1,4 +1,4 @@
-namespace dorsaNo
+namespace WAP_Akademie_Cookies
 {
     using System;
     using System.ComponentModel;
