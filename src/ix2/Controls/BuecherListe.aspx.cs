@@ -8,7 +8,6 @@ namespace SchulungsBeispiele_CS
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
     using System.Data.OleDb;
-    using System.Data.OleDb;
 	
 	/// <summary>
 	///		BuecherListe 的摘要说明。
@@ -67,8 +66,7 @@ namespace SchulungsBeispiele_CS
             OleDbDataAdapter myCommand =
                 new OleDbDataAdapter(mySELECTQuery, myConnectionString);
             myCommand.Fill(myDataSet, "Buecher");
-            DataTable myDataTable = myDataSet.Tables["Buecher"];
-            return myDataTable;
+            return myDataSet.Tables["Buecher"];
         }
 
         private void Buchtabelle1_SelectedIndexChanged(object sender, System.EventArgs e)
