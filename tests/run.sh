@@ -16,17 +16,15 @@ for i in $(seq 180); do
 done
 
 field() { grep -o "id=\"$1\" value=\"[^\"]*\"" "$page" | cut -d'"' -f4; }
+# Ruft die Seite $1 auf, mit den weiteren curl-Argumenten, und folgt Weiterleitungen.
 get() {
-  url=$(curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" "$base$1")
+  url=$(curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" "${@:2}" "$base$1")
   url=${url#$base}
 }
 # Sendet das Formular der aktuellen Seite zurück, mit den Feldern in "$@".
 post() {
-  local ziel=${ziel:-$url}
-  url=$(curl -s -L -b "$jar" -c "$jar" -w '%{url_effective}' -o "$page" \
-    --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" \
-    --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" "$@" "$base$ziel")
-  url=${url#$base}
+  get "${ziel:-$url}" --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" \
+    --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" "$@"
 }
 has() { grep -q -- "$1" "$page"; }
 count() { grep -o -- "$1" "$page" | wc -l; }
